@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 namespace CodeStage.AdvancedFPSCounter
@@ -9,7 +8,6 @@ namespace CodeStage.AdvancedFPSCounter
 	/// </summary>
 	public class APITester : MonoBehaviour
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void Start()
 		{
 			// Subscribes in Start rather than Awake so the counter instance is fetched after scene
@@ -17,13 +15,11 @@ namespace CodeStage.AdvancedFPSCounter
 			AFPSCounter.Instance.OnFPSLevelChanged += OnFPSLevelChanged;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void OnFPSLevelChanged(FPSLevel newLevel)
 		{
 			Debug.Log("New FPS level detected: " + newLevel);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void OnGUI()
 		{
 			var counter = AFPSCounter.Instance;
