@@ -11,6 +11,7 @@ diff - <(
 	click 'Reset Highest!' | run
 	{ echo 125 disable!; stats; echo 0 enable!; stats; } | run
 	click 'left alt left ctrl mouse 1' | run
+	click 'left alt mouse 1' | run
 ) <<EOF && echo passed
 FPS Counter is enabled: False [enable!]
 Critical True 36 8 8 64
@@ -19,4 +20,5 @@ True 27 9 9 64
 True 27 9 8 9
 True 36 15 15 57
 True 9 9 9 9
+True 27 9 8 64
 EOF
